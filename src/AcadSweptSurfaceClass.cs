@@ -1,0 +1,92 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Runtime.CompilerServices;
+
+namespace ValteNor
+{
+    /// <summary>
+    /// Swept surface exposed through COM with the same member layout and DispIds as
+    /// AcadSurfaceClass; it also sources IAcadObjectEvents.
+    /// </summary>
+    [ComImport, ComSourceInterfaces("ValteNor.IAcadObjectEvents\0\0"), Guid("832A3471-3964-4D89-BBE0-C4FAB86E84C0"), ClassInterface(ClassInterfaceType.None)]
+    public class AcadSweptSurfaceClass : IAcadSweptSurface, AcadSweptSurface, IAcadObjectEvents_Event
+    {
+        // Methods:
+        [DispId(1026), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetXData([In, MarshalAs(UnmanagedType.BStr)] string AppName, [Out, MarshalAs(UnmanagedType.Struct)] out object XDataType, [Out, MarshalAs(UnmanagedType.Struct)] out object XDataValue);
+        /// <summary>
+        /// XDataType and XDataValue are passed as VARIANTs, so arrays must be boxed into object
+        /// before the call.
+        /// </summary>
+        [DispId(1027), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void SetXData([In, MarshalAs(UnmanagedType.Struct)] object XDataType, [In, MarshalAs(UnmanagedType.Struct)] object XDataValue);
+        [DispId(1028), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Delete();
+        /// <summary>
+        /// Marshalled as a plain interface pointer rather than IDispatch.
+        /// </summary>
+        [DispId(1033), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern AcadDictionary GetExtensionDictionary();
+        /// <summary>
+        /// Hidden by FHidden in the type library, but still reachable through DispId 1141.
+        /// </summary>
+        [DispId(1141), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        public virtual extern void Erase();
+        /// <summary>
+        /// Returns a VARIANT holding the created copies; CenterPoint is also passed as a VARIANT.
+        /// </summary>
+        [DispId(1285), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object ArrayPolar([In] int NumberOfObjects, [In] double AngleToFill, [In, MarshalAs(UnmanagedType.Struct)] object CenterPoint);
+        [DispId(1286), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object ArrayRectangular([In] int NumberOfRows, [In] int NumberOfColumns, [In] int NumberOfLevels, [In] double DistBetweenRows, [In] double DistBetweenCols, [In] double DistBetweenLevels);
+        [DispId(1287), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Highlight([In] bool HighlightFlag);
+        /// <summary>
+        /// The copy is returned as IDispatch and needs a cast to a typed interface.
+        /// </summary>
+        [DispId(1288), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        public virtual extern object Copy();
+        [DispId(1289), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Move([In, MarshalAs(UnmanagedType.Struct)] object FromPoint, [In, MarshalAs(UnmanagedType.Struct)] object ToPoint);
+        [DispId(1290), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Rotate([In, MarshalAs(UnmanagedType.Struct)] object BasePoint, [In] double RotationAngle);
+        [DispId(1291), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Rotate3D([In, MarshalAs(UnmanagedType.Struct)] object Point1, [In, MarshalAs(UnmanagedType.Struct)] object Point2, [In] double RotationAngle);
+        [DispId(1292), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        public virtual extern object Mirror([In, MarshalAs(UnmanagedType.Struct)] object Point1, [In, MarshalAs(UnmanagedType.Struct)] object Point2);
+        /// <summary>
+        /// The three points define the mirror plane; the mirrored copy comes back as IDispatch.
+        /// </summary>
+        [DispId(1293), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        public virtual extern object Mirror3D([In, MarshalAs(UnmanagedType.Struct)] object Point1, [In, MarshalAs(UnmanagedType.Struct)] object Point2, [In, MarshalAs(UnmanagedType.Struct)] object point3);
+        [DispId(1294), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ScaleEntity([In, MarshalAs(UnmanagedType.Struct)] object BasePoint, [In] double ScaleFactor);
+        /// <summary>
+        /// The matrix travels as a VARIANT, so a managed array must be boxed before the call.
+        /// </summary>
+        [DispId(1295), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void TransformBy([In, MarshalAs(UnmanagedType.Struct)] object TransformationMatrix);
+        [DispId(1296), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Update();
+        /// <summary>
+        /// The minimum and maximum corners come back as VARIANT out parameters.
+        /// </summary>
+        [DispId(1297), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void GetBoundingBox([Out, MarshalAs(UnmanagedType.Struct)] out object MinPoint, [Out, MarshalAs(UnmanagedType.Struct)] out object MaxPoint);
+        /// <summary>
+        /// IntersectObject must support IDispatch; the intersection points come back packed in a
+        /// VARIANT.
+        /// </summary>
+        [DispId(1298), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object IntersectWith([In, MarshalAs(UnmanagedType.IDispatch)] object IntersectObject, [In] AcExtendOption option);
+    }
+}
