@@ -21,5 +21,14 @@ class Program
             Console.WriteLine("  " + key + "=" + value);
         }
 
+        var surface = Host.Hand<AcadSurfaceClass>(new Surface(new double[] { 0, 0, 0 }, new double[] { 2, 1, 0.5 }));
+        surface.Move(new double[] { 0, 0, 0 }, new double[] { 10, 5, 0 });
+        surface.GetBoundingBox(out object min, out object max);
+        Console.WriteLine("Moved surface: " + string.Join(",", (double[])min) + " to " + string.Join(",", (double[])max));
+        var copy = Host.Hand<AcadSurfaceClass>(surface.Copy());
+        copy.Move(new double[] { 0, 0, 0 }, new double[] { 0, 0, 3 });
+        copy.GetBoundingBox(out min, out max);
+        Console.WriteLine("Copy moved up: " + string.Join(",", (double[])min) + " to " + string.Join(",", (double[])max));
+
     }
 }
