@@ -30,5 +30,8 @@ class Program
         copy.GetBoundingBox(out min, out max);
         Console.WriteLine("Copy moved up: " + string.Join(",", (double[])min) + " to " + string.Join(",", (double[])max));
 
+        var edge = new SubEntity();
+        Host.Hand<AcadSubEntSolidEdgeClass>(edge).OnModified();
+        Console.WriteLine("Modified notices the host got: " + edge.Notices);
     }
 }
