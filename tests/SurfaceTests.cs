@@ -8,7 +8,7 @@ public class SurfaceClassTests : SurfaceTests<AcadSurfaceClass> { }
 
 public class SweptSurfaceClassTests : SurfaceTests<AcadSweptSurfaceClass> { }
 
-// Each job runs through both surface classes, handed out by the stand-in host.
+// Each test runs through both surface classes, handed out by the stand-in host.
 public abstract class SurfaceTests<T> where T : IAcadSurface
 {
     static T Hand(object host) => Host.Hand<T>(host);
